@@ -28,7 +28,7 @@ namespace JednoduchyEW
 			// Načítání lekcí
 			ArrayList lessons;
 			LessonMapper LM = (LessonMapper)MapperFactory.GetMapper("LessonMapper");
-			lessons = LM.FindAll();
+			lessons = (ArrayList)LM.FindAll();
 			LessonControl LC = new LessonControl();
 			LC.Initialize(lessons);
 			App["Lessons"] = LC;

@@ -128,7 +128,7 @@ namespace JednoduchyEW.Forms
             {
                 NastaveniIkon(true);
             }
-            if (appSet.Registrovano == StatusRegistrace.zaregistrovano)
+            if (appSet.Registrovano == StatusRegistrace.zaregistrovani)
             {
                 registrace.Enabled = false;
             };
@@ -145,7 +145,7 @@ namespace JednoduchyEW.Forms
                 LicenceClass lc = new LicenceClass(appSet.WebPath, appSet.ApplicationRegistryPath, appSet.LounchCountPath);
                 appSet.Registrovano = lc.ApplicationRegistred(true);
 
-                if (appSet.Registrovano == StatusRegistrace.zaregistrovano)
+                if (appSet.Registrovano == StatusRegistrace.zaregistrovani)
                 {
                     uzivatel = uzivatel + " : REGISTROVÁNO: " + lc.UserName();
                     registrace.Visible = false;

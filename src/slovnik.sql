@@ -1,0 +1,23 @@
+-- Slovník: lekce a jejich slovíčka (ang drží němčinu). Build z něj dělá slovnik.mdb.
+CREATE TABLE lekce (id INTEGER PRIMARY KEY, cislekce INTEGER, nazevlekce TEXT);
+CREATE TABLE slovicka (id INTEGER PRIMARY KEY, cislekce INTEGER, poradi INTEGER, ang TEXT, zvukang TEXT, ces TEXT, zvukces TEXT, neznalpoc INTEGER DEFAULT 0);
+INSERT INTO lekce VALUES (1, 1, 'Pozdravy');
+INSERT INTO slovicka VALUES (1, 1, 1, 'Hallo', '1.mp3', 'ahoj', '2.mp3', 0);
+INSERT INTO slovicka VALUES (2, 1, 2, 'Guten Morgen', '3.mp3', 'dobré ráno', '4.mp3', 0);
+INSERT INTO slovicka VALUES (3, 1, 3, 'Guten Tag', '5.mp3', 'dobrý den', '6.mp3', 0);
+INSERT INTO slovicka VALUES (4, 1, 4, 'Guten Abend', '7.mp3', 'dobrý večer', '8.mp3', 0);
+INSERT INTO slovicka VALUES (5, 1, 5, 'Auf Wiedersehen', '9.mp3', 'na shledanou', '10.mp3', 0);
+INSERT INTO slovicka VALUES (6, 1, 6, 'Danke', '11.mp3', 'děkuji', '12.mp3', 0);
+INSERT INTO lekce VALUES (2, 2, 'Rodina');
+INSERT INTO slovicka VALUES (7, 2, 1, 'der Vater', '1.mp3', 'otec', '2.mp3', 0);
+INSERT INTO slovicka VALUES (8, 2, 2, 'die Mutter', '3.mp3', 'matka', '4.mp3', 0);
+INSERT INTO slovicka VALUES (9, 2, 3, 'der Bruder', '5.mp3', 'bratr', '6.mp3', 0);
+INSERT INTO slovicka VALUES (10, 2, 4, 'die Schwester', '7.mp3', 'sestra', '8.mp3', 0);
+INSERT INTO slovicka VALUES (11, 2, 5, 'der Sohn', '9.mp3', 'syn', '10.mp3', 0);
+INSERT INTO slovicka VALUES (12, 2, 6, 'die Tochter', '11.mp3', 'dcera', '12.mp3', 0);
+INSERT INTO lekce VALUES (3, 3, 'Čísla');
+INSERT INTO slovicka VALUES (13, 3, 1, 'eins', '1.mp3', 'jedna', '2.mp3', 0);
+INSERT INTO slovicka VALUES (14, 3, 2, 'zwei', '3.mp3', 'dvě', '4.mp3', 0);
+INSERT INTO slovicka VALUES (15, 3, 3, 'drei', '5.mp3', 'tři', '6.mp3', 0);
+INSERT INTO slovicka VALUES (16, 3, 4, 'vier', '7.mp3', 'čtyři', '8.mp3', 0);
+INSERT INTO slovicka VALUES (17, 3, 5, 'fünf', '9.mp3', 'pět', '10.mp3', 0);
