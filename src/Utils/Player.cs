@@ -79,8 +79,10 @@ namespace JednoduchyEW.Utils
 		{
 			if (WithoudEvent)
 			{
-				// Stopping the poll means no DohralSoubor and no playlist advance after this stop.
+				// Stopping the poll and the pause timer means no DohralSoubor and no playlist
+				// advance after this stop.
 				m_timer.Stop();
+				m_timerPlayList.Stop();
 			}
 			else
 			{
