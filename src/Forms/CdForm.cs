@@ -18,9 +18,6 @@ namespace JednoduchyEW.Forms
 		internal ComboBox Poradi;
 		internal NumericUpDown Mezera;
 		internal Label Stav;
-		private Button Prehrat;
-		private Button Zastavit;
-		private Button Domu;
 
 		private ArrayList m_lekce;
 		private Player m_player = new Player();
@@ -122,9 +119,9 @@ namespace JednoduchyEW.Forms
 			this.Stav.Location = new Point(12, 326);
 			this.Stav.Size = new Size(400, 20);
 			this.Controls.Add(this.Stav);
-			this.Prehrat = TabulkaForm.PridejTlacitko(this, "Přehrát", 12, 352, new EventHandler(this.Prehrat_Click));
-			this.Zastavit = TabulkaForm.PridejTlacitko(this, "Zastavit", 124, 352, new EventHandler(this.Zastavit_Click));
-			this.Domu = TabulkaForm.PridejTlacitko(this, "Menu", 312, 352, new EventHandler(this.Menu_Click));
+			TabulkaForm.PridejTlacitko(this, "Přehrát", 12, 352, new EventHandler(this.Prehrat_Click));
+			TabulkaForm.PridejTlacitko(this, "Zastavit", 124, 352, new EventHandler(this.Zastavit_Click));
+			TabulkaForm.PridejTlacitko(this, "Menu", 312, 352, new EventHandler(this.Menu_Click));
 			this.ClientSize = new Size(424, 392);
 			this.Load += new EventHandler(this.CdForm_Load);
 		}

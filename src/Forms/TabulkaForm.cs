@@ -15,8 +15,6 @@ namespace JednoduchyEW.Forms
 		internal CheckedListBox Lekce;
 		internal ComboBox Poradi;
 		internal NumericUpDown Mezera;
-		private Button Start;
-		private Button Domu;
 
 		private ArrayList m_lekce;
 		private UvodForm.TypCviceni m_typ;
@@ -110,8 +108,8 @@ namespace JednoduchyEW.Forms
 			this.Lekce = PridejLekce(this);
 			this.Poradi = PridejPoradi(this, "Němčina - čeština", "Čeština - němčina", "Náhodně");
 			this.Mezera = PridejMezeru(this, "Pauza před odpovědí (s):");
-			this.Start = PridejTlacitko(this, "Spustit", 12, 336, new EventHandler(this.Start_Click));
-			this.Domu = PridejTlacitko(this, "Menu", 312, 336, new EventHandler(this.Menu_Click));
+			PridejTlacitko(this, "Spustit", 12, 336, new EventHandler(this.Start_Click));
+			PridejTlacitko(this, "Menu", 312, 336, new EventHandler(this.Menu_Click));
 			this.ClientSize = new Size(424, 376);
 			this.Load += new EventHandler(this.TabulkaForm_Load);
 		}

@@ -16,8 +16,6 @@ namespace JednoduchyEW.Forms
 	public class TiskTabulka : System.Windows.Forms.Form
 	{
 		internal CheckedListBox Lekce;
-		private Button Tisk;
-		private Button Domu;
 
 		internal PrintDocument Dokument = new PrintDocument();
 		private ArrayList m_lekce;
@@ -49,18 +47,20 @@ namespace JednoduchyEW.Forms
 				MessageBox.Show("Vyberte alespoň jednu lekci.", this.Text);
 				return;
 			}
-			PrintPreviewDialog nahled = new PrintPreviewDialog();
-			nahled.Document = Dokument;
-			// Mono's PrintPreviewDialog leaves the print button of its ToolBar without action; on
-			// .NET the dialog has a ToolStrip instead and prints by itself.
-			foreach (Control ovladac in nahled.Controls)
+			using (PrintPreviewDialog nahled = new PrintPreviewDialog())
 			{
-				if (ovladac is ToolBar)
+				nahled.Document = Dokument;
+				// Mono's PrintPreviewDialog leaves the print button of its ToolBar without action;
+				// on .NET the dialog has a ToolStrip instead and prints by itself.
+				foreach (Control ovladac in nahled.Controls)
 				{
-					((ToolBar)ovladac).ButtonClick += new ToolBarButtonClickEventHandler(Nahled_ButtonClick);
+					if (ovladac is ToolBar)
+					{
+						((ToolBar)ovladac).ButtonClick += new ToolBarButtonClickEventHandler(Nahled_ButtonClick);
+					}
 				}
+				nahled.ShowDialog(this);
 			}
-			nahled.ShowDialog(this);
 		}
 
 		/// <summary>
@@ -133,8 +133,8 @@ namespace JednoduchyEW.Forms
 		private void InitializeComponent()
 		{
 			this.Lekce = TabulkaForm.PridejLekce(this);
-			this.Tisk = TabulkaForm.PridejTlacitko(this, "Tisk", 12, 264, new EventHandler(this.Tisk_Click));
-			this.Domu = TabulkaForm.PridejTlacitko(this, "Menu", 312, 264, new EventHandler(this.Menu_Click));
+			TabulkaForm.PridejTlacitko(this, "Tisk", 12, 264, new EventHandler(this.Tisk_Click));
+			TabulkaForm.PridejTlacitko(this, "Menu", 312, 264, new EventHandler(this.Menu_Click));
 			this.ClientSize = new Size(424, 304);
 			this.Load += new EventHandler(this.TiskTabulka_Load);
 		}

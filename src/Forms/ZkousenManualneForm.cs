@@ -20,7 +20,6 @@ namespace JednoduchyEW.Forms
 		private Button Ukazat;
 		private Button Znal;
 		private Button Neznal;
-		private Button Domu;
 
 		private Teacher m_teacher = new Teacher();
 		private Word m_word;
@@ -155,7 +154,7 @@ namespace JednoduchyEW.Forms
 			this.Ukazat = TabulkaForm.PridejTlacitko(this, "Odpověď", 12, 220, new EventHandler(this.Ukazat_Click));
 			this.Znal = TabulkaForm.PridejTlacitko(this, "Znal", 124, 220, new EventHandler(this.Znal_Click));
 			this.Neznal = TabulkaForm.PridejTlacitko(this, "Neznal", 236, 220, new EventHandler(this.Neznal_Click));
-			this.Domu = TabulkaForm.PridejTlacitko(this, "Menu", 524, 220, new EventHandler(this.Menu_Click));
+			TabulkaForm.PridejTlacitko(this, "Menu", 524, 220, new EventHandler(this.Menu_Click));
 
 			this.Controls.AddRange(new Control[] { this.Otazka, this.Odpoved, this.Progress });
 			this.ClientSize = new Size(636, 262);
