@@ -106,9 +106,11 @@ namespace JednoduchyEW.Utils
 		{
 			if(WithoudEvent)
 			{
-				// Stopping the timer before StopMP3 means no end event reaches DohralSoubor or the
-				// playlist.
+				// Stopping both timers and leaving continual mode before StopMP3 means no end event
+				// reaches DohralSoubor or the playlist, now or after a later Play.
 				m_timer.Stop();
+				m_timerPlayList.Stop();
+				m_continual = false;
 			}
 			else
 			{ 
@@ -243,8 +245,7 @@ namespace JednoduchyEW.Utils
 				return;
 			}
 			
-			// A missing file here shows a message but starts no timer, so the playlist stops at
-			// that item.
+			// A missing file here shows a message, and IntPlay moves on to the next item.
 			IntPlay(m_playList[m_indexPlayList].ToString() );
 		}
 		
@@ -265,6 +266,7 @@ namespace JednoduchyEW.Utils
 				MessageBox.Show(String.Format("error_neexistuje_zvuk {0}",file));
 				if(SouborProPrehraniNeexistuje!=null)
 					SouborProPrehraniNeexistuje(this, new PlayerEvendArgs(file));
+				Dalsi();
 			}
 			return;
 		}

@@ -79,10 +79,11 @@ namespace JednoduchyEW.Utils
 		{
 			if (WithoudEvent)
 			{
-				// Stopping the poll and the pause timer means no DohralSoubor and no playlist
-				// advance after this stop.
+				// Stopping the poll and the pause timer and leaving continual mode means no
+				// DohralSoubor and no playlist advance after this stop, nor after a later Play.
 				m_timer.Stop();
 				m_timerPlayList.Stop();
+				m_continual = false;
 			}
 			else
 			{
@@ -252,8 +253,7 @@ namespace JednoduchyEW.Utils
 				m_timerPlayList.Enabled = true;
 				return;
 			}
-			// If this file is missing the poll is not started, so the playlist stops here and
-			// DohralSoubor never fires.
+			// If this file is missing, IntPlay moves on to the next item.
 			IntPlay(m_playList[m_indexPlayList].ToString());
 		}
 		/// <summary>
@@ -277,6 +277,7 @@ namespace JednoduchyEW.Utils
 				{
 					SouborProPrehraniNeexistuje(this, new PlayerEvendArgs(file));
 				}
+				Dalsi();
 				return;
 			}
 		}

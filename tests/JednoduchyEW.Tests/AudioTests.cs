@@ -64,9 +64,27 @@ namespace JednoduchyEW.Tests
             string zvuk = ApplicationSetting.GetInstance().LekcePath("1");
             Assert.True(File.Exists(zvuk));
 
-            player.PlayContinual(new ArrayList { 0.2, zvuk });
+            player.PlayContinual(new ArrayList { 0.2, zvuk, 30.0 });
             player.Stop(true);
             Assert.False(Pomocnik.Cekej(() => dohral, 1000));
+
+            // A later single file ends on its own, not by going on with the stopped list.
+            player.Play(zvuk);
+            Assert.True(Pomocnik.Cekej(() => dohral, 5000));
+        }
+
+        [Fact]
+        public void Player_ChybejiciSouborSeznamPreskoci()
+        {
+            Pomocnik.Spust();
+            Player player = new Player();
+            bool dohral = false;
+            player.DohralSoubor += delegate { dohral = true; };
+            string zvuk = ApplicationSetting.GetInstance().LekcePath("1");
+
+            Pomocnik.ZavirejHlaseni();
+            player.PlayContinual(new ArrayList { zvuk + ".chybi", zvuk });
+            Assert.True(Pomocnik.Cekej(() => dohral, 5000));
         }
     }
 }

@@ -61,6 +61,28 @@ namespace JednoduchyEW.Tests
         }
 
         /// <summary>
+        /// Closes the next message box, as a user's OK does, from a timer that ticks in its loop.
+        /// </summary>
+        public static void ZavirejHlaseni()
+        {
+            System.Windows.Forms.Timer casovac = new System.Windows.Forms.Timer();
+            casovac.Interval = 200;
+            casovac.Tick += delegate
+            {
+                foreach (Form okno in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (okno.Modal)
+                    {
+                        casovac.Dispose();
+                        okno.Close();
+                        return;
+                    }
+                }
+            };
+            casovac.Start();
+        }
+
+        /// <summary>
         /// Clicks the button of that name or text, as a user would.
         /// </summary>
         public static void Klikni(Control rodic, string jmeno)
