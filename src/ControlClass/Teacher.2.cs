@@ -109,7 +109,7 @@ namespace JednoduchyEW.ControlClass
         public IList GetNeproselSLovicka()
         {
             ArrayList nepojatoSlovo = new ArrayList();
-            for (int i = IndexAktualni; i < CelkovyPocetZkouseni-1; i++)
+            for (int i = IndexAktualni; i < CelkovyPocetZkouseni; i++)
             {
                 nepojatoSlovo.Add(m_words[i]);
             }

@@ -126,10 +126,8 @@ namespace JednoduchyEW.ControlClass
         public System.Collections.IList GetNeproselSLovicka()
         {
             ArrayList mex = new ArrayList();
-            // pokud je IndexAktualni = 0 a CelkovyPocetZkouseni
-            // je taky 0 v listu je jen jedna polozka tak
-            // tato routina vrati prazdny list
-            for (int i = this.IndexAktualni; i < this.CelkovyPocetZkouseni - 1; i++)
+            // od aktualniho slovicka az po posledni vcetne
+            for (int i = this.IndexAktualni; i < this.CelkovyPocetZkouseni; i++)
                 mex.Add(m_words[i]);
 
             return mex;

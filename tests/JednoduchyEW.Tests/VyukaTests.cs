@@ -30,6 +30,7 @@ namespace JednoduchyEW.Tests
             Assert.Equal("2 / 12", vyuka.Progress.Text);
             Pomocnik.Klikni(vyuka, "posledni");
             Assert.Equal("12 / 12", vyuka.Progress.Text);
+            Assert.Single(vyuka.Teacher.GetNeproselSLovicka());
             Pomocnik.Klikni(vyuka, "prvni");
             Assert.Equal("1 / 12", vyuka.Progress.Text);
 
