@@ -25,7 +25,8 @@ namespace JednoduchyEW.DataMapper
             // WHERE id=7".
             OleDbDataReader reader = database.Select(FindIdStatement().ToString().Replace("?",Id.ToString()));
 
-            return (EntityBase)LoadCollection(reader)[0];           
+            IList list = LoadCollection(reader);
+            return (list == null || list.Count == 0) ? null : (EntityBase)list[0];
         }        
        
         protected IList AbstractFindAll()

@@ -25,6 +25,7 @@ namespace JednoduchyEW.Tests
             Assert.Equal("Hallo", prvni.Ang);
             Assert.Equal("ahoj", prvni.Ces);
             Assert.Equal(ApplicationSetting.GetInstance().ApplicationRootPath + @"lekce\001\2.mp3", prvni.Zvukces);
+            Assert.Null(((LessonMapper)MapperFactory.GetMapper("LessonMapper")).FindId(99));
         }
 
         [Fact]
