@@ -54,7 +54,7 @@ namespace JednoduchyEW.Utils
         {
             // Hover swapping needs at least two images: index 0 is the normal picture and index 1
             // is the hover picture. With a single image the picture never changes.
-            if (this.m_imageList.Images.Count > 1)
+            if (this.m_imageList != null && this.m_imageList.Images.Count > 1)
             {
                this.BackgroundImage = this.m_imageList.Images[0];
                this.BackgroundImageLayout = ImageLayout.Stretch;
@@ -64,7 +64,7 @@ namespace JednoduchyEW.Utils
         private void ButtonComponent_MouseEnter(object sender, EventArgs e)
         {
 
-            if (this.m_imageList.Images.Count > 1)
+            if (this.m_imageList != null && this.m_imageList.Images.Count > 1)
             {
 
                 this.BackgroundImage = this.m_imageList.Images[1];
