@@ -117,6 +117,8 @@ namespace JednoduchyEW.Forms
 				m_vedelOdpoved		= false;
 				m_odpovedel			= false;
 				m_posledniSlovicko	= false;
+				m_automatickePrehravani	= false;
+				m_manualniPrehravani	= false;
 
 				this.zpet.Enabled		= true;
 				this.vpred.Enabled		= true;
@@ -238,6 +240,8 @@ namespace JednoduchyEW.Forms
 					if(m_posledniSlovicko)
 					{
 						m_timer.Stop();
+						m_automatickePrehravani	= false;
+						m_manualniPrehravani	= false;
 						MessageBox.Show("Poslední slovíčko","Němčina do ucha - Nová",MessageBoxButtons.OK);
 						this.zpet.Enabled		= true;
 						this.vpred.Enabled		= true;
