@@ -276,6 +276,7 @@ namespace JednoduchyEW.Forms
                     MessageBox.Show(Ex.Message, "www.vyuka-jazyku.example");
                 }
             }
+            process.Dispose();
         }
     }
 
