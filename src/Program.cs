@@ -48,8 +48,8 @@ namespace JednoduchyEW
 			System.Windows.Forms.Application.Run(Uvod);
 
 			// Uzavření databáze
-			DataBase odp = DataBase.GetInstance();
-			odp.CloseConnection();
+			DataBase database = DataBase.GetInstance();
+			database.CloseConnection();
 			
 			// Ukončení programu
 			System.Windows.Forms.Application.Exit();

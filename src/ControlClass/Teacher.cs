@@ -125,12 +125,12 @@ namespace JednoduchyEW.ControlClass
         /// <returns></returns>
         public System.Collections.IList GetNeproselSLovicka()
         {
-            ArrayList mex = new ArrayList();
+            ArrayList neprobranaSlovicka = new ArrayList();
             // od aktualniho slovicka az po posledni vcetne
             for (int i = this.IndexAktualni; i < this.CelkovyPocetZkouseni; i++)
-                mex.Add(m_words[i]);
+                neprobranaSlovicka.Add(m_words[i]);
 
-            return mex;
+            return neprobranaSlovicka;
         }
 
         /// <summary>

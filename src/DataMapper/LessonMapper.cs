@@ -42,10 +42,10 @@ namespace JednoduchyEW.DataMapper
             DomainObject.Lesson Record = new DomainObject.Lesson();
 
             // Only Id and DataMapper are copied from the base entity onto the Lesson.
-            DomainObject.EntityBase Immediatetar = base.DoLoad(Row);
+            DomainObject.EntityBase entity = base.DoLoad(Row);
 
-            Record.Id = Immediatetar.Id;
-            Record.DataMapper = Immediatetar.DataMapper;
+            Record.Id = entity.Id;
+            Record.DataMapper = entity.DataMapper;
 
             // A NULL column gives 0. Non-numeric text makes Convert.ToInt32 throw a
             // FormatException.

@@ -74,7 +74,7 @@ namespace JednoduchyEW.Forms
 			// Required for Windows Form Designer support
 			//
 				InitializeComponent();
-				m_teacher.Progress += new Teacher.EventHandlerProgres(Reacher_Progress);
+				m_teacher.Progress += new Teacher.EventHandlerProgres(Teacher_Progress);
 				m_teacher.PosledniSlovicko += new EventHandler(PosledniSlovicko);
 				m_teacher.MP3Player.DohralSoubor += new EventHandler(MP3Player_DohralSoubor);
 				m_timer = new System.Windows.Forms.Timer();
@@ -152,7 +152,7 @@ namespace JednoduchyEW.Forms
 		#endregion
 
 			#region Registrace událostí
-				private void Reacher_Progress(object sender, ProgresEventArgs args)
+				private void Teacher_Progress(object sender, ProgresEventArgs args)
 				{
 					Progress.Text = args.AktualniSlovicko +" / "+ args.CelkovyPocetSlovicek;
 				}
