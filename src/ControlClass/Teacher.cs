@@ -148,7 +148,7 @@ namespace JednoduchyEW.ControlClass
             }
 
 
-            return (Word)m_words[m_indexAktualni];
+            return m_words[m_indexAktualni];
         }
 
         public Word JidNaKonec()
@@ -159,7 +159,7 @@ namespace JednoduchyEW.ControlClass
                 Progress(this, new ProgresEventArgs(m_indexAktualni + 1, CelkovyPocetZkouseni));
             }
 
-            return (Word)m_words[m_indexAktualni];
+            return m_words[m_indexAktualni];
         }
         public Word DalsiSlovicko()
         {
@@ -179,13 +179,13 @@ namespace JednoduchyEW.ControlClass
                 if (PosledniSlovicko != null){
                     PosledniSlovicko(this, new EventArgs());
                 }
-                return (Word)m_words[m_indexAktualni];
+                return m_words[m_indexAktualni];
             }
 
             if (Progress != null){
                 Progress(this, new ProgresEventArgs(m_indexAktualni + 1, CelkovyPocetZkouseni));
             }
-            return (Word)m_words[m_indexAktualni];
+            return m_words[m_indexAktualni];
         }
 
         public Word PredchoziSlovicko()
@@ -206,13 +206,13 @@ namespace JednoduchyEW.ControlClass
                     PrvniSlovicko(this, new EventArgs());
                 }
 
-                return (Word)m_words[m_indexAktualni];
+                return m_words[m_indexAktualni];
             }
 
             if (Progress != null){
                 Progress(this, new ProgresEventArgs(m_indexAktualni + 1, CelkovyPocetZkouseni));
             }
-            return (Word)m_words[m_indexAktualni];
+            return m_words[m_indexAktualni];
         }
 
         public Word PredchoziSlovickoBezPosunu()
@@ -221,7 +221,7 @@ namespace JednoduchyEW.ControlClass
             // word.
             int index = m_indexAktualni - 1;
             if (index <= 0) index = 0;
-            return (Word)m_words[index];
+            return m_words[index];
         }
 
 

@@ -23,7 +23,7 @@ namespace JednoduchyEW.DataMapper
 
             // Replace swaps every "?" for the id text, so "... WHERE id=?" with 7 becomes "...
             // WHERE id=7".
-            OleDbDataReader reader = database.Select(FindIdStatement().ToString().Replace("?",Id.ToString()));
+            OleDbDataReader reader = database.Select(FindIdStatement().Replace("?",Id.ToString()));
 
             IList list = LoadCollection(reader);
             return (list == null || list.Count == 0) ? null : (EntityBase)list[0];
@@ -92,7 +92,7 @@ namespace JednoduchyEW.DataMapper
             DataTable dt = new DataTable();
 
             for (int i = 0; i < dr.FieldCount; i++)
-                dt.Columns.Add(dr.GetName(i).ToString(),System.Type.GetType("System.String").UnderlyingSystemType);
+                dt.Columns.Add(dr.GetName(i), typeof(string));
 
             DataRow drows;
 

@@ -65,7 +65,7 @@ namespace JednoduchyEW.DataMapper
 		{
 			try
 			{
-				if ((int)m_connection.State == (int)ConnectionState.Closed)
+				if (m_connection.State == ConnectionState.Closed)
 				{
 					// Assigned only while closed, because the connection was created with an empty
 					// string and its connection string cannot be changed while open.
@@ -97,7 +97,7 @@ namespace JednoduchyEW.DataMapper
 		{
 			try
 			{
-				if ((int)m_connection.State == (int)ConnectionState.Closed)
+				if (m_connection.State == ConnectionState.Closed)
 				{
 					m_connection.ConnectionString = m_connectionString;
 					m_connection.Open();	//open a database connection
@@ -119,7 +119,7 @@ namespace JednoduchyEW.DataMapper
 		{
 			try
 			{
-				if ((int)m_connection.State == (int)ConnectionState.Closed)
+				if (m_connection.State == ConnectionState.Closed)
 				{
 					m_connection.ConnectionString = m_connectionString;
 					m_connection.Open();	//open a database connection
@@ -140,7 +140,7 @@ namespace JednoduchyEW.DataMapper
 		{
 			try
 			{
-				if ((int)m_connection.State == (int)ConnectionState.Closed)
+				if (m_connection.State == ConnectionState.Closed)
 				{
 					m_connection.ConnectionString = m_connectionString;
 					m_connection.Open();	//open a database connection
@@ -161,7 +161,7 @@ namespace JednoduchyEW.DataMapper
 		{
 			try
 			{
-				if ((int)m_connection.State == (int)ConnectionState.Closed)
+				if (m_connection.State == ConnectionState.Closed)
 				{
 					m_connection.ConnectionString = m_connectionString;
 					m_connection.Open();	//open a database connection

@@ -28,12 +28,12 @@ namespace JednoduchyEW.DataMapper
 
         protected override string FindIdStatement()
         {
-            return String.Format(m_findId);
+            return m_findId;
         }
 
         protected override string FindAllStatement()
         {
-            return String.Format(m_findAll);
+            return m_findAll;
         }
 
         public IList FindAll()

@@ -107,7 +107,7 @@ namespace JednoduchyEW.Forms
             // sorted below.
             foreach (System.Collections.DictionaryEntry de in control.Lesson)
             {
-                al.Add((Lesson)de.Value);
+                al.Add(de.Value);
             }
             // The sort ensures every selection form receives the lessons in ascending
             // lesson-number order.

@@ -132,9 +132,7 @@ namespace JednoduchyEW.Forms
 			
 			private void Change(string who, object data)
 			{
-				string co = who;
-
-				switch(co)
+				switch(who)
 				{
 					#region  VypniZvuk
 					case "VypniZvuk":
@@ -388,8 +386,7 @@ namespace JednoduchyEW.Forms
 		#region Metody sběru neumích slovíček
 			private void NastavUkonceniZkouseni()
 			{
-				object n = m_teacher.GetNeproselSLovicka();
-				ArrayList li = (ArrayList)n;
+				IList li = m_teacher.GetNeproselSLovicka();
 
 				// The timer and player are stopped so no pending tick or end-of-file event acts on
 				// a cleared session.
